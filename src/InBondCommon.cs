@@ -50,11 +50,11 @@ namespace RALLEFEN.XmlModel
         public string SubDivisionCode { get; set; }
         public string Region { get; set; }
         public string PostalCode { get; set; }
-        public PartyCountry Country { get; set; }
+        public Country Country { get; set; }
     }
 
     [Serializable()]
-    public class PartyCountry
+    public class Country
     {
         /// <summary>
         /// Country code goes in the code attribute and the country name in the element text of the
