@@ -516,9 +516,9 @@ namespace RALLEFEN.XmlModel
         {
             SenderCode = "RALLEFEN";
             // The message id is the local time to a millionth of a second ("ffffff"), giving 20
-            // digits, e.g. 2017-01-22 18:39:01.680832 gives "20170122183901680832". Two headers
-            // built within the same tick of the system clock can get the same id.
-            MessageID = System.DateTime.Now.ToString("yyyyMMddHHmmssffffff");
+            // digits, e.g. 2017-01-22 18:39:01.680832 gives "20170122183901680832"; MessageClock
+            // moves it on a millionth of a second when two headers are built within one.
+            MessageID = MessageClock.Next().ToString("yyyyMMddHHmmssffffff");
             // DateTime.Now is read twice, so SendDateTime can fall one second after the time held
             // in MessageID when a second boundary passes between the two calls.
             SendDateTime = System.DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -1734,7 +1734,7 @@ namespace RALLEFEN.XmlModel
             this.SenderCode = "RALLEFEN";
             // Same 20-digit local-time id as the AES header, e.g. "20170122183901680832"; the
             // shown constructor sets no Version, so it stays null unless a caller sets it.
-            this.MessageID = System.DateTime.Now.ToString("yyyyMMddHHmmssffffff");
+            this.MessageID = MessageClock.Next().ToString("yyyyMMddHHmmssffffff");
             this.SendDateTime = System.DateTime.Now.ToString("yyyyMMddHHmmss");
         }
 
@@ -1911,9 +1911,8 @@ namespace RALLEFEN.XmlModel
         public InbondHeader()
         {
             SenderCode = "RALLEFEN";
-            // Same 20-digit local-time id scheme as the other headers; ids made in the same clock
-            // tick can collide.
-            MessageID = System.DateTime.Now.ToString("yyyyMMddHHmmssffffff");
+            // Same 20-digit local-time id scheme as the other headers, from the same MessageClock.
+            MessageID = MessageClock.Next().ToString("yyyyMMddHHmmssffffff");
             SendDateTime = System.DateTime.Now.ToString("yyyyMMddHHmmss");
             Version = "1.0";
          }

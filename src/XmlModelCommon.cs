@@ -1,3 +1,4 @@
+using System;
 using System.Xml.Serialization;
 
 namespace RALLEFEN.XmlModel
@@ -10,6 +11,26 @@ namespace RALLEFEN.XmlModel
     {
         IN,
         OU
+    }
+
+    /// <summary>
+    /// The local time for a header's 20-digit message id: each call gives a time at least a
+    /// millionth of a second after the one before, so headers built in quick succession get
+    /// distinct ids.
+    /// </summary>
+    internal static class MessageClock
+    {
+        private static readonly object Gate = new object();
+        private static long lastTicks;
+
+        internal static DateTime Next()
+        {
+            lock (Gate)
+            {
+                lastTicks = Math.Max(DateTime.Now.Ticks / 10 * 10, lastTicks + 10);
+                return new DateTime(lastTicks, DateTimeKind.Local);
+            }
+        }
     }
 
     /// <summary>

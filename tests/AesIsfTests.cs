@@ -41,6 +41,7 @@ namespace RALLEFEN.XmlModel.Tests
             Assert.Matches(new Regex(@"^\d{20}$"), filing.Header.MessageID);
             Assert.Equal("AES", filing.Header.MessageType);
             Assert.Equal("1.0", filing.Header.Version);
+            Assert.Equal(1000, Enumerable.Range(0, 1000).Select(i => new AESManifestHeader().MessageID).Distinct().Count());
 
             XElement root = Xml.Write(filing).Root;
             Assert.Equal("AES", root.Name.LocalName);
@@ -128,6 +129,7 @@ namespace RALLEFEN.XmlModel.Tests
 
             XElement root = Xml.Write(filing).Root;
             Assert.Equal("ISF", root.Name.LocalName);
+            Assert.Equal(1000, Enumerable.Range(0, 1000).Select(i => new ISFManifestHeader().MessageID).Distinct().Count());
             XElement sf10 = root.Element("SF10");
             Assert.Equal(new[] { "SEL1", "SEL2" }, sf10.Element("SellingParties").Elements("SellingRefCode").Select(e => e.Value));
             Assert.Equal("6109100012", sf10.Element("Manufacturers").Element("Manufacturer").Element("HTSCodes").Element("HTSCode").Value);

@@ -30,6 +30,7 @@ namespace RALLEFEN.XmlModel.Tests
 
             XElement root = Xml.Write(filing).Root;
             Assert.Equal("Inbond", root.Name.LocalName);
+            Assert.Equal(1000, Enumerable.Range(0, 1000).Select(i => new InbondHeader().MessageID).Distinct().Count());
             XElement master = root.Element("InbondMaster");
             Assert.Equal("PA", (string)master.Element("ConveyanceName").Attribute("flag"));
             Assert.Equal("EXAMPLE STAR", master.Element("ConveyanceName").Value);
