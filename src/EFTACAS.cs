@@ -1732,8 +1732,8 @@ namespace RALLEFEN.XmlModel
         public ISFManifestHeader()
         {
             this.SenderCode = "RALLEFEN";
-            // Same 20-digit local-time id as the AES header, e.g. "20170122183901680832"; the
-            // shown constructor sets no Version, so it stays null unless a caller sets it.
+            // Same 20-digit local-time id as the AES header, e.g. "20170122183901680832"; this
+            // constructor sets no Version, so it stays null unless a caller sets it.
             this.MessageID = MessageClock.Next().ToString("yyyyMMddHHmmssffffff");
             this.SendDateTime = System.DateTime.Now.ToString("yyyyMMddHHmmss");
         }
